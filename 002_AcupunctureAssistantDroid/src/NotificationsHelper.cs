@@ -10,6 +10,7 @@ using Android.Content;
 using Acupuncture_Assistant.Interfaces;
 using Java.Lang;
 
+[assembly: Xamarin.Forms.Dependency(typeof(Acupuncture_Assistant.Droid.NotificationsHelper))]
 namespace Acupuncture_Assistant.Droid
 {
     /// <summary>

@@ -103,7 +103,7 @@ namespace Acupuncture_Assistant.Droid
 
             messageTexView.Text = message;
 
-            var okButton = FindViewById<Button>(Resource.Id.timerOKBttn);
+            var okButton = FindViewById<Android.Widget.Button>(Resource.Id.timerOKBttn);
 
             okButton.Text = AppResources.OK;
 

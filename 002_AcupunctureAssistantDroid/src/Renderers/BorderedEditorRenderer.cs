@@ -9,7 +9,7 @@ using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 #pragma warning restore CS0618 // Type or member is obsolete
 
-
+[assembly: ExportRenderer(typeof(Acupuncture_Assistant.Views.BorderedEditor), typeof(BorderedEditorRenderer))]
 namespace Acupuncture_Assistant.Droid.Renderers
 {
     public class BorderedEditorRenderer : EditorRenderer

@@ -3,8 +3,10 @@ using Android.OS;
 using Android.Support.Design.Widget;
 using Android.Views;
 using Xamarin.Forms;
+using Xamarin.Forms.Platform.Android;
 using Xamarin.Forms.Platform.Android.AppCompat;
 
+[assembly: ExportRenderer(typeof(Acupuncture_Assistant.Navigation.CarouselFreshMVVMNavPage), typeof(Acupuncture_Assistant.Droid.Renderers.CarouselFreshMVVMNavPageRenderer))]
 namespace Acupuncture_Assistant.Droid.Renderers
 {
     public class CarouselFreshMVVMNavPageRenderer : TabbedPageRenderer
