@@ -77,8 +77,9 @@ namespace Acupuncture_Assistant.Navigation
 
 			// The selected point must be in the list: IndexOf returns -1 otherwise and indexing
 			// Children fails.
-			_currentPointIndex = _points.IndexOf(selectedPoint);
-			CurrentPage = this.Children[_currentPointIndex];
+			// _currentPointIndex still points at the first page, current since it was added, so
+			// that page's images are unloaded as the selected one's load.
+			CurrentPage = this.Children[_points.IndexOf(selectedPoint)];
 			_selectedPoint = selectedPoint;
 		}
 
