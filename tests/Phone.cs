@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using Acr.UserDialogs;
 using Acupuncture_Assistant.Droid;
 using Android.Content;
@@ -20,9 +21,12 @@ namespace Acupuncture_Assistant.Tests
     {
         /// <summary>
         /// A fresh install on an English phone: no app data, an empty cloud, no dialog, no alarm.
+        /// The test's thread then runs the app as the stand-in's main thread does, with no
+        /// synchronization context (xunit's would wait for each dialog left open).
         /// </summary>
         public static void Reset()
         {
+            SynchronizationContext.SetSynchronizationContext(null);
             foreach (var folder in new[] { "data", "cloud" })
             {
                 var path = Path.Combine(AppContext.BaseDirectory, folder);
