@@ -58,6 +58,12 @@ namespace Acupuncture_Assistant.Services
                 _points = new List<PointModel>();
                 this.generateDB();
             });
+            // Turning sync on in the About page signs in, which syncs the notes.
+            MessagingCenter.Subscribe<AboutPageModel, bool>(this, SYNC_ENABLED_DISABLED_EVENT, (aboutPageModel, isEnabled) =>
+            {
+                if (isEnabled)
+                    this.logginToCloudService();
+            });
             this.notesHelper = DependencyService.Get<INotesHelper>();
             _points = new List<PointModel>();
             _meridians = new List<MeridianModel>();
