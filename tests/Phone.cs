@@ -45,6 +45,8 @@ namespace Acupuncture_Assistant.Tests
             }
             lock (Android.Media.Ringtone.Playing)
                 Android.Media.Ringtone.Playing.Clear();
+            // A new install runs in a new process: the notes helper is not signed in.
+            DependencyService.Register<Interfaces.INotesHelper, Droid.Helpers.NotesHelper>();
         }
 
         /// <summary>
