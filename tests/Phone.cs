@@ -131,6 +131,21 @@ namespace Acupuncture_Assistant.Tests
             input.SetValueFromRenderer(VisualElement.IsFocusedPropertyKey, false);
         }
 
+        /// <summary>
+        /// Waits, at most the seconds given, for what the app does on its own.
+        /// </summary>
+        public static bool Eventually(Func<bool> condition, int seconds)
+        {
+            var until = DateTime.Now.AddSeconds(seconds);
+            while (!condition())
+            {
+                if (DateTime.Now > until)
+                    return false;
+                Thread.Sleep(100);
+            }
+            return true;
+        }
+
         public static Dialog Dialog(string title)
         {
             lock (UserDialogs.Open)

@@ -1,6 +1,4 @@
-using System;
 using System.Linq;
-using System.Threading;
 using Acupuncture_Assistant.Droid;
 using Acupuncture_Assistant.Interfaces;
 using Acupuncture_Assistant.PageModels;
@@ -85,16 +83,14 @@ namespace Acupuncture_Assistant.Tests
             Click(Row(0), "StartBtn");
 
             Assert.True(AlarmIsSet(1));
-            Thread.Sleep(2500);
-            Assert.True(IsRunning(Row(0)));
+            Assert.True(Phone.Eventually(() => IsRunning(Row(0)), 10));
 
             Phone.Start();
             var row = Row(0);
-            Thread.Sleep(1500);
-            Assert.True(IsRunning(row));
+            Assert.True(Phone.Eventually(() => IsRunning(row), 10));
 
             Click(row, "StopBtn");
-            Assert.Equal("20:00", row.FindByName<Label>("clockLabel").Text);
+            Assert.True(Phone.Eventually(() => row.FindByName<Label>("clockLabel").Text == "20:00", 3));
             Assert.True(row.FindByName<Button>("StartBtn").IsVisible);
             Assert.False(AlarmIsSet(1));
             Assert.Empty(DependencyService.Get<INotificationsHelper>().getNotificationsList());
@@ -111,14 +107,12 @@ namespace Acupuncture_Assistant.Tests
             Click(Row(0), "StartBtn");
 
             StopAlarmActivity alarm = null;
-            for (var waited = 0; alarm == null && waited < 90; waited++)
+            Assert.True(Phone.Eventually(() =>
             {
-                Thread.Sleep(1000);
                 lock (Android.App.Application.Activities)
                     alarm = Android.App.Application.Activities.OfType<StopAlarmActivity>().SingleOrDefault();
-            }
-
-            Assert.NotNull(alarm);
+                return alarm != null;
+            }, 90));
             Assert.Equal("Timer 1 Finished", alarm.FindViewById<Android.Widget.TextView>(Resource.Id.timerMessageTV).Text);
             Assert.NotEmpty(Android.Media.Ringtone.Playing);
             Assert.True(Android.OS.Vibrator.Instance.IsVibrating);

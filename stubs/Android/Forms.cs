@@ -3,6 +3,7 @@
 // the stand-in screen (Platform). The renderer base classes are there only so that the project's
 // renderers compile: they are registered, not run.
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
 using System.Threading;
@@ -49,7 +50,7 @@ namespace Xamarin.Forms.Platform.Android
 		/// <summary>
 		/// Keeps the running timers from being collected.
 		/// </summary>
-		static readonly System.Collections.Generic.HashSet<Timer> timers = new System.Collections.Generic.HashSet<Timer>();
+		static readonly HashSet<Timer> timers = new HashSet<Timer>();
 
 		public bool IsInvokeRequired
 		{
