@@ -24,11 +24,12 @@ namespace Android.Gms.Drive
 
 	public class DriveClient
 	{
-		readonly string folder = Path.Combine(AppContext.BaseDirectory, "cloud", "drive");
-
-		DriveClient()
+		/// <summary>
+		/// The Drive is always there, even when its folder was removed since the sign-in.
+		/// </summary>
+		static string Folder
 		{
-			Directory.CreateDirectory(folder);
+			get { return Directory.CreateDirectory(Path.Combine(AppContext.BaseDirectory, "cloud", "drive")).FullName; }
 		}
 
 		public static Task<DriveClient> SignInAsync(Context context)
@@ -38,12 +39,12 @@ namespace Android.Gms.Drive
 
 		public Task<List<DriveFile>> GetFilesAsync()
 		{
-			return Task.FromResult(Directory.GetFiles(folder).Select(path => new DriveFile(Path.GetFileName(path), File.ReadAllText(path))).ToList());
+			return Task.FromResult(Directory.GetFiles(Folder).Select(path => new DriveFile(Path.GetFileName(path), File.ReadAllText(path))).ToList());
 		}
 
 		public Task SaveFileAsync(string title, string contents)
 		{
-			File.WriteAllText(Path.Combine(folder, title), contents);
+			File.WriteAllText(Path.Combine(Folder, title), contents);
 			return Task.CompletedTask;
 		}
 	}
