@@ -104,6 +104,11 @@ namespace Acupuncture_Assistant.Tests
             carousel.CurrentPage = carousel.Children[0];
             Assert.Equal(new[] { "LU7", "LU9", "LU11" }, Window());
 
+            Phone.TapRow(Phone.Tab<MainListPage>().FindByName<ListView>("MyListView"), 1);
+            var largeIntestine = ((PointsListPageModel)navigation.CurrentPage.BindingContext).points;
+            caller.CoreMethods.PushPageModel<CarouselForiOSPointInfoPageModel>(new object[] { new ObservableCollection<PointModel>(largeIntestine), largeIntestine[1] });
+            Assert.Equal("LI11", Model(((CarouselPage)navigation.CurrentPage).CurrentPage).point.uid);
+
             caller.CoreMethods.PushPageModel<TabsForPointsPageModel>(new object[] { points });
             var tabs = Assert.IsType<TabsForPointsPage>(navigation.CurrentPage);
             Assert.Equal(points, tabs.Children.Select(page => Assert.IsType<PointPage>(page).BindingContext));

@@ -56,10 +56,12 @@ namespace Acupuncture_Assistant.Tests
             var notes = DependencyService.Get<INotesHelper>();
             notes.saveNote(new NoteFileModel("LU1", "Older here", 100));
             notes.saveNote(new NoteFileModel("LU5", "Newer here", 300));
+            notes.saveNote(new NoteFileModel("ST36", "A point these tables lack", 100));
             var drive = DriveClient.SignInAsync(null).Result;
             drive.SaveFileAsync("LU1", "200\nNewer in the cloud");
             drive.SaveFileAsync("LU5", "200\nOlder in the cloud");
             drive.SaveFileAsync("LU7", "200\nOnly in the cloud");
+            drive.SaveFileAsync("ST36", "200\nA point these tables lack, newer");
             Phone.Start();
 
             Phone.Find<Switch>(Phone.Tab<AboutPage>()).Single().IsToggled = true;

@@ -74,7 +74,7 @@ namespace Acupuncture_Assistant.Pages
 
                         Children.Add(pointPage);
 
-                        if (p.Equals(selectedPoint) && points.IndexOf(p) == 0)
+                        if (p.Equals(selectedPoint))
                         {
                             CurrentPage = pointPage;
                         }

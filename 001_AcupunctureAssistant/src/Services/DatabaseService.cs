@@ -44,14 +44,13 @@ namespace Acupuncture_Assistant.Services
                     foreach (var file in files)
                     {
                         // Runs when the helper publishes finished note files on Android; a file
-                        // whose name matches no point uid makes Find return null and this
-                        // assignment throws.
-                        _points.Find(o => o.uid.Equals(file.name)).notes = file.content;
+                        // whose name matches no point uid is skipped.
+                        var point = _points.Find(o => o.uid.Equals(file.name));
+                        if (point != null) point.notes = file.content;
                     }
                 });
             }
-            // A language change rebuilds both lists from scratch; without replacing them the new
-            // language's rows would be appended after the old ones.
+            // A language change rebuilds both lists from scratch, in new lists.
             MessagingCenter.Subscribe<AboutPageModel, string>(this, LANGUAGE_CHANGED_EVENT, (aboutPageModel, langCode) =>
             {
                 _meridians = new List<MeridianModel>();
@@ -78,6 +77,9 @@ namespace Acupuncture_Assistant.Services
         {
             try
             {
+                // A rebuild starts from empty lists, so no row is added twice.
+                this._points.Clear();
+                this._meridians.Clear();
                 var lang = getLanguage();
                 var assembly = typeof(App).GetTypeInfo().Assembly;
 
@@ -142,6 +144,8 @@ namespace Acupuncture_Assistant.Services
                     point.notes = "";
                     this._points.Add(point);
                 }
+                pointsCsv.Dispose();
+                pointsReader.Dispose();
 
                 var meridiansCsv = assembly.GetManifestResourceStream(meridiansFile);
                 var meridiansReader = new StreamReader(meridiansCsv);
@@ -178,9 +182,9 @@ namespace Acupuncture_Assistant.Services
                 isUpdatingNotesFromFiles = false;
                 foreach (var file in files)
                 {
-                    // Each file name must equal a point uid, otherwise Find returns null and the
-                    // assignment throws inside an async void.
-                    _points.Find(o => o.uid.Equals(file.name)).notes = file.content;
+                    // A file whose name equals no point uid is skipped.
+                    var point = _points.Find(o => o.uid.Equals(file.name));
+                    if (point != null) point.notes = file.content;
                 }
             }
 
@@ -335,7 +339,8 @@ namespace Acupuncture_Assistant.Services
                     // others already hold the content loaded from local files.
                     foreach (var file in filesUpdated)
                     {
-                        _points.Find(o => o.uid.Equals(file.name)).notes = file.content;
+                        var point = _points.Find(o => o.uid.Equals(file.name));
+                        if (point != null) point.notes = file.content;
                     }
                 }
                 else
