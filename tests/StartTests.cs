@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using Acupuncture_Assistant.Droid;
 using Acupuncture_Assistant.Droid.Renderers;
 using Acupuncture_Assistant.Navigation;
@@ -25,11 +26,16 @@ namespace Acupuncture_Assistant.Tests
             var context = Android.App.Application.Context;
             var clock = Stopwatch.StartNew();
 
+            int MainActivities() => Android.App.Application.Activities.ToList().OfType<MainActivity>().Count();
+            var before = MainActivities();
+
             context.StartActivity(new Intent(context, typeof(SplashActivity)));
+            Android.App.Application.Activities.ToList().OfType<SplashActivity>().Last().Resume();
 
             Assert.True(Platform.MainPageShown.Wait(TimeSpan.FromSeconds(30)));
             Assert.True(clock.Elapsed >= TimeSpan.FromSeconds(2));
-            Assert.Contains(Android.App.Application.Activities.ToList(), activity => activity is MainActivity);
+            Thread.Sleep(1000);
+            Assert.Equal(before + 1, MainActivities());
             Assert.Equal("Acupuncture Assistant", Phone.Tabs.Title);
             Assert.Equal(new[] { "Meridians", "Search", "Timers", "About the app" }, Phone.Tabs.Children.Select(page => page.Title));
             Assert.Equal(new[] { typeof(MainListPage), typeof(SearchPage), typeof(TimersPage), typeof(AboutPage) }, Phone.Tabs.Children.Select(page => page.GetType()));

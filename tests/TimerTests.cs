@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using Acupuncture_Assistant.Droid;
 using Acupuncture_Assistant.Interfaces;
@@ -79,6 +80,8 @@ namespace Acupuncture_Assistant.Tests
         public void AStartedTimerCountsDownResumesWhenShownAgainAndStopsWithItsAlarm()
         {
             Phone.Reset();
+            // A timer left running when the phone restarted: its alarm went with the restart.
+            Acr.Settings.Settings.Current.Set("RUNNING_ALARMS_LIST", new List<KeyValuePair<int, double>> { new KeyValuePair<int, double>(1, Java.Lang.JavaSystem.CurrentTimeMillis() - 60000) });
             Phone.Start();
             Click(Row(0), "StartBtn");
 

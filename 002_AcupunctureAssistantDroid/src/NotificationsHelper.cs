@@ -114,6 +114,8 @@ namespace Acupuncture_Assistant.Droid
 
             //save timers list with the final time until its going to ring
             List<KeyValuePair<int, double>> runningAlarms = Settings.Current.Get(RUNNING_ALARMS_LIST, new List<KeyValuePair<int, double>>());
+            // The new alarm replaced any earlier one with this id, and so does its entry.
+            runningAlarms.RemoveAll(alarm => alarm.Key == Convert.ToInt32(id));
             // The stored value is the absolute end time in epoch milliseconds, not the duration,
             // so remaining time can be computed later.
             runningAlarms.Add(new KeyValuePair<int, double>(Convert.ToInt32(id), alarmTime));

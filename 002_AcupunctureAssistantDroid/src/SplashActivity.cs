@@ -27,11 +27,15 @@ namespace Acupuncture_Assistant.Droid
 
         }
 
+        private bool hasStartedWaiting = false;
+
         protected override void OnResume()
         {
             base.OnResume();
-            // Runs on every resume, so returning to this screen before it is destroyed starts
-            // another two-second wait and another launch.
+            // Only the first resume starts the two-second wait, so returning to this screen
+            // before it is destroyed launches the main screen once.
+            if (hasStartedWaiting) return;
+            hasStartedWaiting = true;
             new System.Threading.Tasks.Task(() => waitfor(2)).Start();
         }
         private async void waitfor(int seconds)

@@ -56,6 +56,14 @@ namespace Android.App
 			OnAttachedToWindow();
 		}
 
+		/// <summary>
+		/// Back in front after something covered it for a while.
+		/// </summary>
+		internal void Resume()
+		{
+			OnResume();
+		}
+
 		protected virtual void OnCreate(Bundle savedInstanceState)
 		{
 		}

@@ -19,8 +19,8 @@ namespace Acupuncture_Assistant.Droid.Renderers
                     v.Parent.RequestDisallowInterceptTouchEvent(false);
                     break;
             }
-            // Handle the event and return true:
-            return true;
+            // Not consumed, so the editor still gets the touch for focus, cursor and scrolling.
+            return false;
         }
     }
 }
