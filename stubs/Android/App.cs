@@ -33,7 +33,7 @@ namespace Android.App
 		public static Context Context { get; } = new Application();
 
 		/// <summary>
-		/// The activities started and not finished, the newest last.
+		/// The activities shown (created and resumed) and not finished, the newest last.
 		/// </summary>
 		internal static readonly List<Activity> Activities = new List<Activity>();
 	}
@@ -49,10 +49,10 @@ namespace Android.App
 		internal void Start(Intent intent)
 		{
 			Intent = intent;
-			lock (Application.Activities)
-				Application.Activities.Add(this);
 			OnCreate(null);
 			OnResume();
+			lock (Application.Activities)
+				Application.Activities.Add(this);
 			OnAttachedToWindow();
 		}
 
