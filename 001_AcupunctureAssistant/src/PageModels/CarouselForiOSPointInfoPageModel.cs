@@ -22,9 +22,9 @@ namespace Acupuncture_Assistant.PageModels
 			// initData must be an object array holding the point collection at index 0 and the
 			// selected point at index 1. Any other shape throws when it is indexed or when the
 			// meridian is read.
-			var moveMe = initData as object[];
-			points = moveMe [0] as ObservableCollection<PointModel>;
-			selectedPoint = moveMe [1] as PointModel;
+			var initValues = initData as object[];
+			points = initValues [0] as ObservableCollection<PointModel>;
+			selectedPoint = initValues [1] as PointModel;
 			meridianName = selectedPoint.meridian;
 		}
 	}

@@ -42,9 +42,9 @@ namespace Acupuncture_Assistant.PageModels
 			// Builds the symptom list by splitting each point's indications on periods. Empty
 			// pieces are skipped and one leading space is dropped, so "Cough. Fever." yields
 			// "Cough" and "Fever".
-			foreach (PointModel po in _database.getAllPoints())
+			foreach (PointModel point in _database.getAllPoints())
 			{
-				foreach(string s in po.indications.Split('.'))
+				foreach(string s in point.indications.Split('.'))
 				{
 					if (!s.Equals(""))
 					{

@@ -55,7 +55,6 @@ namespace Acupuncture_Assistant.Pages
             {
                 var carouselPageModel = BindingContext as CarouselForiOSPointInfoPageModel;
 
-                var meridianName = carouselPageModel.meridianName;
                 var points = carouselPageModel.points;
                 var selectedPoint = carouselPageModel.selectedPoint;
                 this.points = points;
@@ -99,10 +98,10 @@ namespace Acupuncture_Assistant.Pages
                 var pointPageModel = (CurrentPage as PointPage).BindingContext as PointPageModel;
 
                 // Index in the full point list, not in Children.
-                var currentPage = points.IndexOf(pointPageModel.point);
+                var newPageIndex = points.IndexOf(pointPageModel.point);
 
                 //moving BACKWARD
-                if (currentPageIndex > currentPage)
+                if (currentPageIndex > newPageIndex)
                 {
                     //remove last page, add previous page
                     if (Children.Count == 3)
@@ -112,15 +111,15 @@ namespace Acupuncture_Assistant.Pages
                         Children.RemoveAt(2);
                     }
                     // The first point has no previous page, so the window shrinks to two.
-                    if (!currentPage.Equals(0))
+                    if (!newPageIndex.Equals(0))
                     {
-                        var newpointPage = FreshMvvm.FreshPageModelResolver.ResolvePageModel<PointPageModel>(points.ElementAt(currentPage - 1)) as PointPage;
+                        var newpointPage = FreshMvvm.FreshPageModelResolver.ResolvePageModel<PointPageModel>(points.ElementAt(newPageIndex - 1)) as PointPage;
                         Children.Insert(0, newpointPage);
                     }
                 }
 
                 //moving FORWARD
-                else if (currentPageIndex < currentPage)
+                else if (currentPageIndex < newPageIndex)
                 {
                     //remove first page, add new point page
                     if (Children.Count == 3)
@@ -129,9 +128,9 @@ namespace Acupuncture_Assistant.Pages
                         Children.RemoveAt(0);
                     }
                     // The last point has no next page, so nothing is appended.
-                    if (!currentPage.Equals(points.Count - 1))
+                    if (!newPageIndex.Equals(points.Count - 1))
                     {
-                        var newpointPage = FreshMvvm.FreshPageModelResolver.ResolvePageModel<PointPageModel>(points.ElementAt(currentPage + 1)) as PointPage;
+                        var newpointPage = FreshMvvm.FreshPageModelResolver.ResolvePageModel<PointPageModel>(points.ElementAt(newPageIndex + 1)) as PointPage;
                         Children.Add(newpointPage);
                     }
 
@@ -156,13 +155,13 @@ namespace Acupuncture_Assistant.Pages
                 Children.Add(selectedPointPage);
                 CurrentPage = selectedPointPage;
 
-                var nextPoint = FreshMvvm.FreshPageModelResolver.ResolvePageModel<PointPageModel>(points.ElementAt(currentPageIndex + 1)) as PointPage;
-                Children.Add(nextPoint);
+                var nextPointPage = FreshMvvm.FreshPageModelResolver.ResolvePageModel<PointPageModel>(points.ElementAt(currentPageIndex + 1)) as PointPage;
+                Children.Add(nextPointPage);
             }
             else if (points.IndexOf(selectedPoint).Equals(points.Count - 1))
             {
-                var lastPoint = FreshMvvm.FreshPageModelResolver.ResolvePageModel<PointPageModel>(points.ElementAt(currentPageIndex - 1)) as PointPage;
-                Children.Add(lastPoint);
+                var previousPointPage = FreshMvvm.FreshPageModelResolver.ResolvePageModel<PointPageModel>(points.ElementAt(currentPageIndex - 1)) as PointPage;
+                Children.Add(previousPointPage);
 
                 var selectedPointPage = FreshMvvm.FreshPageModelResolver.ResolvePageModel<PointPageModel>(selectedPoint) as PointPage;
                 Children.Add(selectedPointPage);
@@ -171,15 +170,15 @@ namespace Acupuncture_Assistant.Pages
             }
             else
             {
-                var lastPoint = FreshMvvm.FreshPageModelResolver.ResolvePageModel<PointPageModel>(points.ElementAt(currentPageIndex - 1)) as PointPage;
-                Children.Add(lastPoint);
+                var previousPointPage = FreshMvvm.FreshPageModelResolver.ResolvePageModel<PointPageModel>(points.ElementAt(currentPageIndex - 1)) as PointPage;
+                Children.Add(previousPointPage);
 
                 var selectedPointPage = FreshMvvm.FreshPageModelResolver.ResolvePageModel<PointPageModel>(selectedPoint) as PointPage;
                 Children.Add(selectedPointPage);
                 CurrentPage = selectedPointPage;
 
-                var nextPoint = FreshMvvm.FreshPageModelResolver.ResolvePageModel<PointPageModel>(points.ElementAt(currentPageIndex + 1)) as PointPage;
-                Children.Add(nextPoint);
+                var nextPointPage = FreshMvvm.FreshPageModelResolver.ResolvePageModel<PointPageModel>(points.ElementAt(currentPageIndex + 1)) as PointPage;
+                Children.Add(nextPointPage);
             }
 
             // Enabled last so setting CurrentPage above is not taken for a swipe.

@@ -21,7 +21,7 @@ namespace Acupuncture_Assistant.Pages
 
             if (Device.RuntimePlatform != Device.Android) //In order to avoid Android app to crash due to the SizeChanged event
             {
-                SizeChanged += PointInfoDataTemplate_SizeChanged;
+                SizeChanged += PointPage_SizeChanged;
                 BackImg.SizeChanged += BackImg_SizeChanged;
             }
 
@@ -54,7 +54,7 @@ namespace Acupuncture_Assistant.Pages
         }
 
 
-        private void PointInfoDataTemplate_SizeChanged(object sender, EventArgs e)
+        private void PointPage_SizeChanged(object sender, EventArgs e)
         {
             if (Device.RuntimePlatform == Device.iOS ||
                 Device.RuntimePlatform == Device.UWP)
