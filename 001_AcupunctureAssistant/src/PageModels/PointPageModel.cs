@@ -38,13 +38,13 @@ namespace Acupuncture_Assistant.PageModels
 		}
 
 		Type _assemblyType;
-		Type assembly {
+		Type assemblyType {
 			get { return _assemblyType; }
 			set {
 				if (object.Equals (_assemblyType, value))
 					return;
 				_assemblyType = value;
-				RaisePropertyChanged ("assembly");
+				RaisePropertyChanged ("assemblyType");
 			}
 		}
 
@@ -144,7 +144,7 @@ namespace Acupuncture_Assistant.PageModels
 		{
 			_database = database;
 			_dialogs = dialogs;
-			assembly = typeof(PointPageModel);
+			assemblyType = typeof(PointPageModel);
 
 		}
 
@@ -156,8 +156,6 @@ namespace Acupuncture_Assistant.PageModels
 			// placeholder is written back as an empty note. A null notes value throws here.
 			if(point.notes.Equals(""))
 				point.notes = AppResources.NotesPlaceHolder;
-			else
-				point.notes = point.notes;
 
 			title = point.nickname;
 			// A nickname "X" with extra nickname "Y" produces the title "X, Y". An empty extra
@@ -208,9 +206,9 @@ namespace Acupuncture_Assistant.PageModels
 
 		public void loadImgs()
 		{
-			backImgSource = ImageSource.FromResource (point.backimg, assembly);
-			midImgSource = ImageSource.FromResource (point.midimg, assembly);
-			frontImgSource = ImageSource.FromResource (point.frontimg, assembly);
+			backImgSource = ImageSource.FromResource (point.backimg, assemblyType);
+			midImgSource = ImageSource.FromResource (point.midimg, assemblyType);
+			frontImgSource = ImageSource.FromResource (point.frontimg, assemblyType);
 		}
 
 		public void unloadImgs()
@@ -222,10 +220,10 @@ namespace Acupuncture_Assistant.PageModels
 
 		Xamarin.Forms.FormattedString formatMyItems(string boldText, string normalText)
 		{
-			var x = new Xamarin.Forms.FormattedString ();
-			x.Spans.Add (new Xamarin.Forms.Span { Text = boldText + " ", FontAttributes = FontAttributes.Bold });
-			x.Spans.Add (new Xamarin.Forms.Span { Text = normalText});
-			return x;
+			var formattedString = new Xamarin.Forms.FormattedString ();
+			formattedString.Spans.Add (new Xamarin.Forms.Span { Text = boldText + " ", FontAttributes = FontAttributes.Bold });
+			formattedString.Spans.Add (new Xamarin.Forms.Span { Text = normalText});
+			return formattedString;
 		}
 
 		async void showNotesInfo()

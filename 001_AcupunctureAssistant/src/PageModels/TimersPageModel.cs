@@ -120,7 +120,7 @@ namespace Acupuncture_Assistant.PageModels
 
 			if (returnedData is TimerModel)
 			{
-				TimerModel tim = (returnedData as TimerModel);
+				TimerModel tim = returnedData as TimerModel;
 
 				bool exists = false;
 				// Matching by id: an edited timer is the same object already in the list, so only
@@ -138,7 +138,7 @@ namespace Acupuncture_Assistant.PageModels
 			}
 			else if(returnedData is int)
 			{
-				int? id = (returnedData as int?);
+				int? id = returnedData as int?;
 
 				// Removing while moving forward skips the element after a removed one; ids are
 				// expected to be unique, so one removal is the case this handles.
@@ -166,7 +166,7 @@ namespace Acupuncture_Assistant.PageModels
 		{
 			// Suggested name uses count plus one, e.g. three timers give "Timer 4"; the id is
 			// random, not that number.
-			CoreMethods.PushPageModel<TimerEditionPageModel>(new TimerModel(AppResources.Timer + " " + (timers.Count + 1).ToString(), (new System.Random()).Next(), 20), false, true);
+			CoreMethods.PushPageModel<TimerEditionPageModel>(new TimerModel(AppResources.Timer + " " + (timers.Count + 1).ToString(), new System.Random().Next(), 20), false, true);
 		}
 	}
 }

@@ -52,11 +52,9 @@ namespace Acupuncture_Assistant.Views
                     var notificationsList = DependencyService.Get<INotificationsHelper>().getNotificationsList();
                     foreach (KeyValuePair<int, double> pair in notificationsList)
                     {
-                        int key = pair.Key;
-                        if (key.Equals(timer.id))
+                        if (pair.Key.Equals(timer.id))
                         {
-                            double value = pair.Value;
-                            startTimer(value);
+                            startTimer(pair.Value);
                             return;
                         }
                     }
@@ -103,7 +101,7 @@ namespace Acupuncture_Assistant.Views
                 // from an existing one never adds a second. For example, 20 minutes gives
                 // 1,200,000 ms.
                 if (millisecondsToAdd.Equals(timer.durationInMinutes * 60 * 1000))
-                    DependencyService.Get<INotificationsHelper>().setNotification((double)timer.durationInMinutes, AppResources.AppName, timer.timerName + " " + AppResources.Finished, timer.id + "");
+                    DependencyService.Get<INotificationsHelper>().setNotification(timer.durationInMinutes, AppResources.AppName, timer.timerName + " " + AppResources.Finished, timer.id + "");
                 clockLabel.TextColor = Color.Red;
                 timerIsRunning = true;
                 // Fires once a second. The remaining time is recomputed from timeToFinish on each
