@@ -34,7 +34,7 @@ namespace Acupuncture_Assistant
 			var tabbedPage = new FreshTabbedFONavigationContainer(AppResources.AppName);
 
 			if (Device.RuntimePlatform != Device.Android) {
-				((NavigationPage)tabbedPage).BarBackgroundColor = Color.Orange;
+				tabbedPage.BarBackgroundColor = Color.Orange;
 			}
 
 			tabbedPage.AddTab<MainListPageModel> (AppResources.Meridians, "acupointstabicon.png");
